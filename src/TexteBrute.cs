@@ -49,7 +49,7 @@ namespace JALNETEC
             string pattern = @"^(?<day>\d{1,2})(?<sep>.)?(?<month>\d{1,2})(\k<sep>)(?<year>\d{2}(\d{2})?)$";
 
             // Vérifiez si la chaîne de caractères correspond au format attendu
-            Match match = Regex.Match(dateStr, pattern);
+            System.Text.RegularExpressions.Match match = Regex.Match(dateStr, pattern);
 
             if (match.Success)
             {

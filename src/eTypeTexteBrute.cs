@@ -1,0 +1,9 @@
+namespace JALNETEC
+{
+    public enum eTypeTexteBrute
+    {
+        Texte,
+        Date,
+        Numerique
+    }
+}
