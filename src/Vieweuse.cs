@@ -44,8 +44,8 @@ namespace JALNETEC
 
         internal void AnalyserDossier(string dossier)
         {
-            Photos.Clear();
             dataGridViewPhotos.Rows.Clear();
+            Photos.Clear();
             var fichiers = Directory.GetFiles(dossier).Where(f => Extensions.Contains(Path.GetExtension(f).ToLower())).OrderBy(f => f);
             foreach (var fichier in fichiers)
             {

@@ -3,7 +3,7 @@
 # commande donnée avec CLOUDVISION_URL pointant sur lui, puis l'arrête.
 set -e
 ICI="$(cd "$(dirname "$0")" && pwd)"
-PORT="${CLOUDVISION_PORT:-5087}"
+PORT=5087
 dotnet build "$ICI" -c Release -o "$ICI/bin/lancer" -v q -nologo
 dotnet "$ICI/bin/lancer/CloudVision.dll" --urls "http://127.0.0.1:$PORT" > "$ICI/bin/lancer/journal.txt" 2>&1 &
 PID=$!
