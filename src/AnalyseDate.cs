@@ -48,7 +48,7 @@ namespace JALNETEC
                 {
                     // TexteBrute has already rewritten date entries as dd/MM/yyyy, which is the
                     // format both the comparison and ParseExact below rely on.
-                    var date = texteBrutes.First(t => (t.Type == eTypeTexteBrute.Date)).Texte;
+                    var date = texteBrutes.First(t => (t.Type == eTypeTexteBrute.Date && !String.IsNullOrWhiteSpace(t.Texte))).Texte;
                     if (Date.HasValue)
                     {
                         DateExif = true;

@@ -17,9 +17,11 @@ namespace JALNETEC
         {
             try
             {
-                // Image.FromFile keeps the file open for as long as the image exists.
-                Image image = Image.FromFile(imagePath);
-                pictureBoxImage.Image = image;
+                // Une copie est affichée : Image.FromFile garde le fichier ouvert tant que l'image existe.
+                using (Image image = Image.FromFile(imagePath))
+                {
+                    pictureBoxImage.Image = new Bitmap(image);
+                }
             }
             catch (Exception ex)
             {

@@ -35,7 +35,7 @@ namespace JALNETEC
             {
                 // DataPath is relative, so the language data is looked up from the process working
                 // directory.
-                var ocrEngine = new TesseractEngine(DataPath, Language, EngineMode.Default);
+                using (var ocrEngine = new TesseractEngine(DataPath, Language, EngineMode.Default))
                 using (var img = Pix.LoadFromFile(path))
                 {
                     using (var page = ocrEngine.Process(img))

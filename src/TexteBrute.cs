@@ -46,7 +46,7 @@ namespace JALNETEC
         private static bool IsValidDate(ref string dateStr)
         {
             // Définissez une expression régulière pour vérifier le format des dates
-            string pattern = @"^(?<day>\d{1,2})(?<sep>.)?(?<month>\d{1,2})(\k<sep>)(?<year>\d{2}(\d{2})?)$";
+            string pattern = @"^(?<day>\d{1,2})(?<sep>\D)?(?<month>\d{1,2})(\k<sep>)(?<year>\d{2}(\d{2})?)$";
 
             // Vérifiez si la chaîne de caractères correspond au format attendu
             System.Text.RegularExpressions.Match match = Regex.Match(dateStr, pattern);

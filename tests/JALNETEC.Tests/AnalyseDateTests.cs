@@ -25,5 +25,15 @@ namespace JALNETEC.Tests
             Assert.Equal(date, analyse.Date?.ToString("ddMMyyyy"));
             Assert.Equal(Color.FromName(couleur), analyse.ExactitudeLevel);
         }
+
+        [Fact]
+        public void DateVidePasseeALaSuivante()
+        {
+            var texteBrutes = new List<TexteBrute> { new TexteBrute(eTypeTexteBrute.Date), new TexteBrute("01/01/2020") };
+
+            var analyse = new AnalyseDate(Outils.Donnee("martin.png"), texteBrutes);
+
+            Assert.Equal("01012020", analyse.Date?.ToString("ddMMyyyy"));
+        }
     }
 }
