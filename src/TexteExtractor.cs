@@ -46,7 +46,7 @@ namespace JALNETEC
                         {
                             // This index is relative to the sub-list that starts at the date,
                             // hence the offset added just below.
-                            indexLastNumeric = Result.GetRange(indexFirstDate.Value, (Result.Count - indexFirstDate.Value)).ToList()
+                            indexLastNumeric = Result.GetRange(indexFirstDate.Value, (Result.Count - indexFirstDate.Value))
                                 .FindIndex(tb => (tb.Type == eTypeTexteBrute.Numerique));
                             if (indexLastNumeric != null && indexLastNumeric >= 0)
                             {
